@@ -14,8 +14,8 @@ namespace PdfTextSharp
             try
             {
                 string ret = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-                string pdff = "";
-                string txtt = "";
+                string pdf = "";
+                string txt = "";
                 string docs = "";
                 string[] words;
                 string[] words2;
@@ -23,30 +23,30 @@ namespace PdfTextSharp
                 {
                     if (args[0] != "929129929129929129") return;
                     docs = args[0];
-                    pdff = args[1];
-                    txtt = args[2];
+                    pdf = args[1];
+                    txt = args[2];
                 }
                 else
                 {
                     return;
                 }
 
-                words = pdff.Split(new string[] {"\\","/"}, StringSplitOptions.None);
+                words = pdf.Split(new string[] {"\\","/"}, StringSplitOptions.None);
                     
-                if (words.Length < 2) pdff = ret + "/" +pdff;
+                if (words.Length < 2) pdf = ret + "/" +pdf;
                
-                if ( ! File.Exists( pdff ) ) return;
-                if (txtt == "") { txtt = pdff;
-                    txtt = Path.ChangeExtension(txtt, ".txt");
+                if ( ! File.Exists( pdf ) ) return;
+                if (txt == "") { txt = pdf;
+                    txt = Path.ChangeExtension(txt, ".txt");
                 }
                 else
                 {
-                    words2 = txtt.Split(new string[] {"\\","/"}, StringSplitOptions.None);
+                    words2 = txt.Split(new string[] {"\\","/"}, StringSplitOptions.None);
 
-                    if (words2.Length < 2) { txtt = ret + "/"+txtt; } 
+                    if (words2.Length < 2) { txt = ret + "/"+txt; } 
                 }
 
-                File.WriteAllText(txtt, ExtractTextFromPdf(pdff));
+                File.WriteAllText(txt, ExtractTextFromPdf(pdf));
                 
             }
             catch
