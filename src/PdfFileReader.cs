@@ -17,8 +17,8 @@ namespace PdfTextSharp
                 string pdf = "";
                 string txt = "";
                 string docs = "";
-                string[] words;
-                string[] words2;
+                string[] pdfParts;
+                string[] txtParts;
                 if (args.Length > 2 )
                 {
                     if (args[0] != "929129929129929129") return;
@@ -31,9 +31,9 @@ namespace PdfTextSharp
                     return;
                 }
 
-                words = pdf.Split(new string[] {"\\","/"}, StringSplitOptions.None);
+                pdfParts = pdf.Split(new string[] {"\\","/"}, StringSplitOptions.None);
                     
-                if (words.Length < 2) pdf = ret + "/" +pdf;
+                if (pdfParts.Length < 2) pdf = ret + "/" +pdf;
                
                 if ( ! File.Exists( pdf ) ) return;
                 if (txt == "") { txt = pdf;
@@ -41,9 +41,9 @@ namespace PdfTextSharp
                 }
                 else
                 {
-                    words2 = txt.Split(new string[] {"\\","/"}, StringSplitOptions.None);
+                    txtParts = txt.Split(new string[] {"\\","/"}, StringSplitOptions.None);
 
-                    if (words2.Length < 2) { txt = ret + "/"+txt; } 
+                    if (txtParts.Length < 2) { txt = ret + "/"+txt; } 
                 }
 
                 File.WriteAllText(txt, ExtractTextFromPdf(pdf));
