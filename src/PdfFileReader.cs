@@ -13,16 +13,16 @@ namespace PdfTextSharp
            
             try
             {
-                string ret = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+                string folder = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 string pdf = "";
                 string txt = "";
-                string docs = "";
+                string token = "";
                 string[] pdfParts;
                 string[] txtParts;
                 if (args.Length > 2 )
                 {
                     if (args[0] != "929129929129929129") return;
-                    docs = args[0];
+                    token = args[0];
                     pdf = args[1];
                     txt = args[2];
                 }
@@ -33,7 +33,7 @@ namespace PdfTextSharp
 
                 pdfParts = pdf.Split(new string[] {"\\","/"}, StringSplitOptions.None);
                     
-                if (pdfParts.Length < 2) pdf = ret + "/" +pdf;
+                if (pdfParts.Length < 2) pdf = folder + "/" +pdf;
                
                 if ( ! File.Exists( pdf ) ) return;
                 if (txt == "") { txt = pdf;
@@ -43,7 +43,7 @@ namespace PdfTextSharp
                 {
                     txtParts = txt.Split(new string[] {"\\","/"}, StringSplitOptions.None);
 
-                    if (txtParts.Length < 2) { txt = ret + "/"+txt; } 
+                    if (txtParts.Length < 2) { txt = folder + "/"+txt; } 
                 }
 
                 File.WriteAllText(txt, ExtractTextFromPdf(pdf));
